@@ -1,5 +1,6 @@
 using System;
 using Microsoft.SqlServer.Management.Smo;
+using Microsoft.SqlServer.Management.Sdk.Sfc;
 using System.Collections;
 
 namespace XPathExp1
