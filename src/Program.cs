@@ -23,12 +23,12 @@ namespace XPathExp1
             xpath = t.Urn.XPathExpression;
 
             // Index 2 is the table segment: Server, Database, Table.
-            XPathExpressionBlock xxx = xpath[2];
-            string s = xxx.ToString();
-            s = xxx.Filter.ToString();
-            s = xxx.Name;
+            XPathExpressionBlock tableBlock = xpath[2];
+            string s = tableBlock.ToString();
+            s = tableBlock.Filter.ToString();
+            s = tableBlock.Name;
 
-            foreach (DictionaryEntry de in xxx.FixedProperties)
+            foreach (DictionaryEntry de in tableBlock.FixedProperties)
             {
                 Console.WriteLine (de.Key + " " + de.Value);
             }
