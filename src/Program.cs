@@ -24,9 +24,6 @@ namespace XPathExp1
 
             // Index 2 is the table segment: Server, Database, Table.
             XPathExpressionBlock tableBlock = xpath[2];
-            string s = tableBlock.ToString();
-            s = tableBlock.Filter.ToString();
-            s = tableBlock.Name;
 
             foreach (DictionaryEntry de in tableBlock.FixedProperties)
             {
@@ -34,7 +31,7 @@ namespace XPathExp1
             }
 
             
-            s = t.Urn.Value;
+            string s = t.Urn.Value;
             // Splitting on '/' separates the server, database and table segments only while no
             // quoted name contains a slash.
             string[] regions = s.Split('/');
